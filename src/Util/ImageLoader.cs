@@ -1,0 +1,6 @@
+namespace CustomInstaller.Util
+{
+    public class ImageLoader
+    {
+    }
+}
