@@ -56,7 +56,7 @@ namespace CustomInstaller
         public static extern IntPtr SetWindowLongPtr64(HandleRef hWnd, int nIndex, int dwNewLong);
 
         [DllImport("user32.dll", EntryPoint = "GetWindowLongA", SetLastError = true)]
-        public static extern long GetWindowLong(IntPtr hWnd, int nIndex);
+        public static extern int GetWindowLong(IntPtr hWnd, int nIndex);
 
 
         /// <summary>
@@ -68,8 +68,18 @@ namespace CustomInstaller
         {
             Process[] processes = Process.GetProcesses();
             // HasExited and MainWindowHandle can throw for processes that exit or cannot be opened
-            // while the list is being filtered.
-            var query = processes.Where(p => names.Contains(p.ProcessName) && !p.HasExited && p.MainWindowHandle != IntPtr.Zero);
+            // while the list is being filtered; such a process is left out.
+            var query = processes.Where(p =>
+            {
+                try
+                {
+                    return names.Contains(p.ProcessName) && !p.HasExited && p.MainWindowHandle != IntPtr.Zero;
+                }
+                catch (Exception ex) when (ex is InvalidOperationException || ex is System.ComponentModel.Win32Exception)
+                {
+                    return false;
+                }
+            });
 
             return query.ToArray();
         }

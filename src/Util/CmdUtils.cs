@@ -27,14 +27,14 @@ namespace CustomInstaller.Util
                 {
                     string key = parts[0].Trim();
                     string value = parts[1].Trim();
-                    // Dictionary.Add throws ArgumentException when a key repeats, for example "x=1
-                    // x=2", and keys are case-sensitive.
-                    parameters.Add(key, value);
+                    // When a key repeats, for example "x=1 x=2", the last value wins; keys are
+                    // case-sensitive.
+                    parameters[key] = value;
                 }
                 else
                 {
                     string key = arg.Trim();
-                    parameters.Add(key, null);
+                    parameters[key] = null;
                 }
             }
             return parameters;
