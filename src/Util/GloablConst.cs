@@ -21,7 +21,7 @@ namespace CustomInstaller.Util
         /// </summary>
         static GloablConst()
         {
-            var metadata = System.Reflection.Assembly.GetExecutingAssembly().GetCustomAttributes<System.Reflection.AssemblyMetadataAttribute>();
+            var metadata = Assembly.GetExecutingAssembly().GetCustomAttributes<AssemblyMetadataAttribute>();
             foreach (var item in metadata)
             {
                 // Empty or null metadata values are skipped, so a blank attribute leaves the field
